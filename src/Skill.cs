@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class Skill : MonoBehaviour
+{
+    public bool Open;
+
+    Renderer rend;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        rend = GetComponent<Renderer>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Y flips the renderer only; the object keeps colliding while hidden, and Open records the
+        // last flip.
+        if (Open)
+        {
+            if (Input.GetKeyDown(KeyCode.Y))
+            {
+                rend.enabled = !rend.enabled;
+                Open = false;
+            }
+        }
+
+
+        else if (!Open)
+        {
+            if (Input.GetKeyDown(KeyCode.Y))
+            {
+                rend.enabled = !rend.enabled;
+                Open = true;
+
+            }
+        }
+
+
+    }
+}
