@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement), which
-// can't run here: the members the game's scripts call, and Engine, the frame loop that example/ drives.
+// Stand-in for the Unity engine, which can't run here: the members the game's scripts call, and
+// Engine, the frame loop that example/ drives.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,7 +29,7 @@ namespace UnityEngine
         public string name, tag = "Untagged";
         public bool activeSelf = true;
         public readonly Transform transform;
-        internal readonly List<Component> components = new List<Component>();
+        public readonly List<Component> components = new();
 
         public GameObject(string name)
         {
@@ -104,33 +104,34 @@ namespace UnityEngine
         {
             this.x = x; this.y = y; this.z = z;
         }
-        public static Vector3 zero => new Vector3(0, 0, 0);
-        public static Vector3 left => new Vector3(-1, 0, 0);
-        public static Vector3 right => new Vector3(1, 0, 0);
-        public static Vector3 forward => new Vector3(0, 0, 1);
-        public static Vector3 back => new Vector3(0, 0, -1);
-        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+        public static Vector3 zero => new(0, 0, 0);
+        public static Vector3 left => new(-1, 0, 0);
+        public static Vector3 right => new(1, 0, 0);
+        public static Vector3 forward => new(0, 0, 1);
+        public static Vector3 back => new(0, 0, -1);
+        public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
-        public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
+        public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
         public static Vector3 operator /(Vector3 a, float d) => a * (1 / d);
-        internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+        public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
     }
 
     public struct Quaternion
     {
+        const float D = MathF.PI / 180;
         N.Quaternion q;
         Quaternion(N.Quaternion q) => this.q = q;
-        internal static Quaternion identity => new Quaternion(N.Quaternion.Identity);
+        internal static Quaternion identity => new(N.Quaternion.Identity);
         // Degrees turned about y, then x, then z, applied as the engine does: z first, y last.
         internal static Quaternion Euler(float yaw, float pitch, float roll) =>
-            new Quaternion(N.Quaternion.CreateFromYawPitchRoll(yaw * MathF.PI / 180, pitch * MathF.PI / 180, roll * MathF.PI / 180));
+            new(N.Quaternion.CreateFromYawPitchRoll(yaw * D, pitch * D, roll * D));
 
         public static Quaternion LookRotation(Vector3 f) => f.magnitude == 0 ? identity
-            : Euler(MathF.Atan2(f.x, f.z) * 180 / MathF.PI, -MathF.Asin(f.y / f.magnitude) * 180 / MathF.PI, 0);
-        public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => new Quaternion(N.Quaternion.Slerp(a.q, b.q, t));
+            : Euler(MathF.Atan2(f.x, f.z) / D, -MathF.Asin(f.y / f.magnitude) / D, 0);
+        public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => new(N.Quaternion.Slerp(a.q, b.q, t));
         public static Quaternion FromToRotation(Vector3 from, Vector3 to) =>
-            new Quaternion(LookRotation(to).q * N.Quaternion.Inverse(LookRotation(from).q));
-        public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(a.q * b.q);
+            new(LookRotation(to).q * N.Quaternion.Inverse(LookRotation(from).q));
+        public static Quaternion operator *(Quaternion a, Quaternion b) => new(a.q * b.q);
         public static Vector3 operator *(Quaternion r, Vector3 v)
         {
             var n = N.Vector3.Transform(new N.Vector3(v.x, v.y, v.z), r.q);
@@ -145,7 +146,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static readonly System.Random random = new System.Random();
+        static readonly System.Random random = new();
         public static int Range(int min, int max) => random.Next(min, max);
     }
 
@@ -154,8 +155,8 @@ namespace UnityEngine
     public static class Input
     {
         // One frame's input, set by the engine's part: keys that went down, keys held, axis values.
-        public static readonly HashSet<string> down = new HashSet<string>(), held = new HashSet<string>();
-        public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+        public static readonly HashSet<string> down = new(), held = new();
+        public static readonly Dictionary<string, float> axes = new();
         public static bool GetKeyDown(string key) => down.Contains(key);
         public static bool GetKeyDown(KeyCode key) => GetKeyDown(key.ToString().ToLower());
         public static float GetAxis(string name) => axes.GetValueOrDefault(name);
@@ -180,13 +181,12 @@ namespace UnityEngine
     // The engine's frame loop, which example/ drives: scenes are registered by name, one call runs one frame.
     public static class Engine
     {
-        public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-        public static readonly List<GameObject> objects = new List<GameObject>();
+        public static readonly Dictionary<string, Action> scenes = new();
+        public static readonly List<GameObject> objects = new();
         public static string scene, next;
-        internal static readonly List<Object> toDestroy = new List<Object>();
-        static readonly List<(MonoBehaviour owner, IEnumerator routine)> routines = new List<(MonoBehaviour, IEnumerator)>();
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-        static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+        internal static readonly List<Object> toDestroy = new();
+        static readonly List<(MonoBehaviour owner, IEnumerator routine)> routines = new();
+        static HashSet<(Collider, Collider)> touching = new();
         static float fixedTime;
 
         public static void Frame()
@@ -211,7 +211,7 @@ namespace UnityEngine
                 if (b.destroyed || b.gameObject.activeSelf && !r.MoveNext())
                     routines.Remove((b, r));
             Broadcast("LateUpdate");
-            foreach (var o in toDestroy)
+            foreach (var o in toDestroy.OfType<GameObject>())
                 Kill(o);
             toDestroy.Clear();
         }
@@ -227,16 +227,11 @@ namespace UnityEngine
             scenes[scene]();
         }
 
-        static void Kill(Object o)
+        static void Kill(GameObject o)
         {
             o.destroyed = true;
-            if (o is GameObject g)
-            {
-                objects.Remove(g);
-                g.components.ForEach(c => c.destroyed = true);
-            }
-            else if (o is Component c)
-                c.gameObject.components.Remove(c);
+            objects.Remove(o);
+            o.components.ForEach(c => c.destroyed = true);
         }
 
         static void FixedStep()
@@ -259,12 +254,15 @@ namespace UnityEngine
                         && (a.transform.position - b.transform.position).magnitude < a.radius + b.radius && now.Add((a, b))
                         && !touching.Contains((a, b)))
                     {
-                        a.gameObject.components.OfType<MonoBehaviour>().ToList().ForEach(m => Send(m, "OnTriggerEnter", b));
-                        b.gameObject.components.OfType<MonoBehaviour>().ToList().ForEach(m => Send(m, "OnTriggerEnter", a));
+                        Enter(a, b);
+                        Enter(b, a);
                     }
                 }
             touching = now;
         }
+
+        static void Enter(Collider c, Collider other) =>
+            c.gameObject.components.OfType<MonoBehaviour>().ToList().ForEach(b => Send(b, "OnTriggerEnter", other));
 
         static List<MonoBehaviour> Behaviours() =>
             objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
@@ -274,9 +272,7 @@ namespace UnityEngine
         // Calls a message on an active object's behaviour; as in the engine, an exception is logged and the frame goes on.
         internal static object Send(MonoBehaviour b, string message, params object[] args)
         {
-            var key = (b.GetType(), message);
-            if (!methods.TryGetValue(key, out var m))
-                methods[key] = m = key.Item1.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            var m = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (m == null || !b.gameObject.activeSelf)
                 return null;
             try
