@@ -13,6 +13,8 @@ public class CameraController : MonoBehaviour
     {
         // The camera's starting position is kept as its offset from the player.
         offset = transform.position;
+        m_Camera = GetComponent<Camera>();
+        m_MouseLook = new MouseLook();
     }
     /// <summary>
     /// LateUpdate runs after the player has moved, so the camera follows the current frame's

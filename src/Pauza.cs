@@ -14,7 +14,7 @@ public class Pauza : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-       if (Input.GetKeyDown("p"))
+       if (Input.GetKey("p"))
        {
             // A zero time scale stops physics steps and any motion scaled by Time.deltaTime.
             Time.timeScale = 0f;

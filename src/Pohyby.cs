@@ -86,6 +86,7 @@ public class Pohyby : MonoBehaviour
             // Integer Random.Range excludes the upper bound, so smer is 0 to 3, one value per
             // direction.
             smer = Random.Range(0, 4);
+            kroky = 0;
             if (smer == 0)
                 while (kroky < 5)
                 {

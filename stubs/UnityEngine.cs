@@ -159,6 +159,7 @@ namespace UnityEngine
         public static readonly Dictionary<string, float> axes = new();
         public static bool GetKeyDown(string key) => down.Contains(key);
         public static bool GetKeyDown(KeyCode key) => GetKeyDown(key.ToString().ToLower());
+        public static bool GetKey(string key) => held.Contains(key);
         public static float GetAxis(string name) => axes.GetValueOrDefault(name);
     }
 

@@ -72,6 +72,17 @@ public class JobTests
     }
 
     [Fact]
+    public void CameraFollowsAtItsOffsetAndTurnsWithTheMouse()
+    {
+        Load("Maze");
+        Program.Step("60 Horizontal=1");
+        var offset = At("Main Camera") - At("Player");
+        Assert.Equal((0f, 5f, -8f), (offset.x, offset.y, offset.z));
+        Program.Step("Mouse_X=5");
+        Assert.True(Find("Main Camera").transform.forward.x > 0.1f);
+    }
+
+    [Fact]
     public void CoinsSpinAndScore()
     {
         Load("Maze");
@@ -102,6 +113,21 @@ public class JobTests
         Assert.Equal("Maze", Engine.scene);
         Program.Step("70");
         Assert.Equal("Koniec", Engine.scene);
+    }
+
+    [Fact]
+    public void HoldingPStopsTheBallAndTheClock()
+    {
+        Load("Maze");
+        Program.Step("60 p Horizontal=1");
+        var x = At("Player").x;
+        var clock = Find("Timer").GetComponent<Text>().text;
+        Program.Step("60 p Horizontal=1");
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(x, At("Player").x);
+        Assert.Equal(clock, Find("Timer").GetComponent<Text>().text);
+        Program.Step("60 Horizontal=1");
+        Assert.True(At("Player").x > x);
     }
 
     [Fact]
@@ -147,6 +173,23 @@ public class JobTests
         Assert.True(facing.x * toBall.x + facing.z * toBall.z > 0.95f);
         Assert.Equal(10f, At("Watcher").x);
         Assert.Equal(10f, At("Watcher").z);
+    }
+
+    [Fact]
+    public void WandererKeepsMovingWithinItsBounds()
+    {
+        Load("Maze");
+        var wanderer = Find("Wanderer").transform;
+        wanderer.position = new Vector3(126, 0, 0);
+        var moved = false;
+        for (int i = 0; i < 20; i++)
+        {
+            var before = wanderer.position;
+            Program.Step("");
+            moved |= (wanderer.position - before).magnitude > 0;
+            Assert.InRange(wanderer.position.x, -101, 126);
+        }
+        Assert.True(moved);
     }
 
     [Fact]
