@@ -10,7 +10,6 @@ public class JobTests
     public JobTests()
     {
         Scenes.Register();
-        Application.hasQuit = false;
         Time.timeScale = 1;
     }
 
