@@ -12,7 +12,7 @@ public class CameraController : MonoBehaviour
     void Start()
     {
         // The camera's starting position is kept as its offset from the player.
-        offset = transform.position;
+        offset = transform.position - player.transform.position;
         m_Camera = GetComponent<Camera>();
         m_MouseLook = new MouseLook();
     }

@@ -16,8 +16,8 @@ public class DisplayScore : MonoBehaviour
     {
         float t = Time.timeSinceLevelLoad - spustac;
         // Example: t = 75 gives minuty 3 and sekundy 45.00, shown as 3:45.00.
-        string minuty = (4 - (int)t / 60).ToString();
-        string sekundy = (60 - (t % 60)).ToString("f2");
+        string minuty = ((int)(300 - t) / 60).ToString();
+        string sekundy = ((300 - t) % 60).ToString("00.00");
         {
             casovac.text = minuty + ":" + sekundy;
             // Compares whole seconds, so it fires on every frame from 300.0 up to just below 301.

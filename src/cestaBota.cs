@@ -4,20 +4,21 @@ public class cestaBota : MonoBehaviour
 {
     public float speed;
     int delay = 30;
+    float zaciatok;
 
 
     
     void Start()
     {
-        
+        zaciatok = Time.unscaledTime;
     }
 
    
     void Update()
     {
-        // Unscaled time keeps this clock running when timeScale is zero; the cast truncates to
-        // whole seconds.
-        int n = (int)Time.unscaledTime;
+        // Unscaled time since the level started keeps this clock running when timeScale is zero;
+        // the cast truncates to whole seconds.
+        int n = (int)(Time.unscaledTime - zaciatok);
 
 
 

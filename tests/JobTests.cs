@@ -195,7 +195,9 @@ public class JobTests
     public void PatrollerGoesForwardThenBackInThirtySecondLegs()
     {
         Time.unscaledTime = 0;
-        Load("Maze");
+        Load("Menu");
+        Program.Step("1860");
+        Program.Step("click loadScene");
         Program.Step("1740");
         var z = At("Patroller").z;
         Assert.InRange(z, 38.5f, 39.5f);
