@@ -15,11 +15,10 @@ public class PlayerController : MonoBehaviour
     private void FixedUpdate()
     {
       
-       // Axes are swapped by name: Vertical feeds z and Horizontal feeds x.
-       float moveHorizontal = Input.GetAxis("Vertical");
-        float moveVertical = Input.GetAxis("Horizontal");
+       float moveVertical = Input.GetAxis("Vertical");
+        float moveHorizontal = Input.GetAxis("Horizontal");
  
-        Vector3 movement = new Vector3(moveVertical, 0.0f, moveHorizontal);
+        Vector3 movement = new Vector3(moveHorizontal, 0.0f, moveVertical);
         rb.AddForce(movement * sila);
     
 
