@@ -13,9 +13,6 @@ public class NasledujMa : MonoBehaviour
 
     void Update()
     {
-        Vector3 a = new Vector3(hrac.position.x, 0, hrac.position.z);
-        Vector3 g = new Vector3(transform.position.x, 0, transform.position.z);
-
         Quaternion lookPlayer = Quaternion.LookRotation(hrac.position - transform.position);
         transform.rotation = Quaternion.Slerp(transform.rotation, lookPlayer, 0.1f);
         transform.position += transform.forward / 25;
